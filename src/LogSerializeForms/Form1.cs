@@ -77,12 +77,12 @@ namespace LogSerializeForms
 
 			if (log_file_path == "") return;
 
-			var checkState_only_check_include = checkBox_ShowAll.CheckState;
+			var checkState_show_all = checkBox_ShowAll.CheckState;
 
 			var str_array_include = StringArrayRemakeArray(textBox_KeyWord_Include.Lines);
 			var str_array_exclude = StringArrayRemakeArray(textBox_KeyWord_Exclude.Lines);
 
-			if (checkState_only_check_include != CheckState.Checked)
+			if (checkState_show_all != CheckState.Checked)
 			{
 				if (str_array_include.Length == 0 && str_array_exclude.Length == 0)
 				{
@@ -108,7 +108,7 @@ namespace LogSerializeForms
 
 			richTextBox_Message.Clear();
 
-			if (checkState_only_check_include != CheckState.Checked)
+			if (checkState_show_all != CheckState.Checked)
 			{
 				if (str_array_include.Length != 0)
 				{
@@ -156,19 +156,19 @@ namespace LogSerializeForms
 			// hide_verbose
 
 			var checkState_hide_verbose = checkBox_hide_verbose.CheckState;
-			var sub_string_length = 0;
+			var sub_string_start_index = 0;
 			if (checkState_hide_verbose == CheckState.Checked)
 			{
 				try
 				{
 					if (textBox_verbose_char.Text != "")
 					{
-						sub_string_length = int.Parse(textBox_verbose_char.Text);
+						sub_string_start_index = int.Parse(textBox_verbose_char.Text);
 					}
 				}
 				catch (Exception)
 				{
-					sub_string_length = 0;
+					sub_string_start_index = 0;
 				}
 			}
 
@@ -179,7 +179,7 @@ namespace LogSerializeForms
 			{
 				str_cur = str_lines[i];
 
-				if (sub_string_length != 0)
+				if (sub_string_start_index != 0)
 				{
 					if (str_pre == "")
 					{
@@ -187,11 +187,11 @@ namespace LogSerializeForms
 					}
 					else
 					{
-						if (str_cur.Length < sub_string_length)
+						if (str_cur.Length < sub_string_start_index)
 						{
 							str_pre = str_cur;
 						}
-						else if (str_pre.Length < sub_string_length)
+						else if (str_pre.Length < sub_string_start_index)
 						{
 							str_pre = str_cur;
 						}
@@ -201,7 +201,7 @@ namespace LogSerializeForms
 						}
 						else
 						{
-							if (str_cur.Substring(sub_string_length) == str_pre.Substring(sub_string_length))
+							if (str_cur.Substring(sub_string_start_index) == str_pre.Substring(sub_string_start_index))
 							{
 								continue;
 							}
