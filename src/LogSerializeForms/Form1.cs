@@ -24,8 +24,7 @@ namespace LogSerializeForms
 
 			try
 			{
-				var date_time = DateTime.Now;
-				textBox_LogPath.Text = _str_log_file_dir + "filestation" + date_time.ToString("yyyyMMdd") + ".log";
+				textBox_LogPath.Text = _str_log_file_dir + "filestation" + DateTime.Now.ToString("yyyyMMdd") + ".log";
 			}
 			catch (Exception ex)
 			{
@@ -59,8 +58,7 @@ namespace LogSerializeForms
 
 			for (var i = 0; i < string_array.Length; i++)
 			{
-				var item = string_array[i];
-				item = item.Trim();
+				var item = string_array[i].Trim();
 
 				if (item != "")
 				{
@@ -155,9 +153,8 @@ namespace LogSerializeForms
 
 			// hide_verbose
 
-			var checkState_hide_verbose = checkBox_hide_verbose.CheckState;
 			var sub_string_start_index = 0;
-			if (checkState_hide_verbose == CheckState.Checked)
+			if (checkBox_hide_verbose.CheckState == CheckState.Checked)
 			{
 				try
 				{
